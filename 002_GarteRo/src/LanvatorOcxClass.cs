@@ -389,5 +389,29 @@ namespace GarteRo
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(0x00000048)]
         public extern virtual void SetTwainSessionId(int session_id);
+
+        /// <summary>
+        /// Events of _DLanvatorOcxEvents; the runtime hooks each one to the control through
+        /// _DLanvatorOcxEvents_EventProvider.
+        /// </summary>
+        public virtual extern event _DLanvatorOcxEvents_OnLoadCompleteEventHandler OnLoadComplete;
+
+        public virtual extern event _DLanvatorOcxEvents_OnAutoCapEventHandler OnAutoCap;
+
+        public virtual extern event _DLanvatorOcxEvents_OnRotationEventHandler OnRotation;
+
+        public virtual extern event _DLanvatorOcxEvents_OnBeforeCapSaveEventHandler OnBeforeCapSave;
+
+        public virtual extern event _DLanvatorOcxEvents_OnBeforeDisplayEventHandler OnBeforeDisplay;
+
+        public virtual extern event _DLanvatorOcxEvents_OnAreaCapCursorChangeEventHandler OnAreaCapCursorChange;
+
+        public virtual extern event _DLanvatorOcxEvents_OnDeviceSnapEventHandler OnDeviceSnap;
+
+        public virtual extern event _DLanvatorOcxEvents_OnStillCapEventHandler OnStillCap;
+
+        public virtual extern event _DLanvatorOcxEvents_OnBeforeDeviceSnapEventHandler OnBeforeDeviceSnap;
+
+        public virtual extern event _DLanvatorOcxEvents_OnDeviceSwitchStateChangeEventHandler OnDeviceSwitchStateChange;
     }
 }

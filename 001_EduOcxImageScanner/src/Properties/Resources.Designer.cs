@@ -95,14 +95,14 @@ namespace EduOcxImageScanner.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap Bitmap16 {
+        internal static System.Drawing.Bitmap _16 {
             get {
                 object obj = ResourceManager.GetObject("16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
         
-        internal static System.Drawing.Bitmap Bitmap161 {
+        internal static System.Drawing.Bitmap _161 {
             get {
                 object obj = ResourceManager.GetObject("_161", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));

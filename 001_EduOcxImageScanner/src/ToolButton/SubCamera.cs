@@ -34,10 +34,10 @@ namespace EduOcxImageScanner.ToolButton
             rotationType = CommonData.RotationType.NoRotation;
 
             //设置图标
-            btnCaptureSubCamera.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\" + "13-capture.png");
-            btnL90.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\" + "22-turnL.png");
-            btnR90.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\" + "21-turnR.png");
-            btn_Record.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\" + "16-record.png");
+            btnCaptureSubCamera.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/" + "13-capture.png");
+            btnL90.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/" + "22-turnL.png");
+            btnR90.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/" + "21-turnR.png");
+            btn_Record.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/" + "16-record.png");
         }
 
         void ILanguage.ChangeFormCultrue(string cultureName)

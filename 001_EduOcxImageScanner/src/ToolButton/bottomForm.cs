@@ -29,21 +29,21 @@ namespace EduOcxImageScanner.ToolButton
             // Icons are loaded from the png_icons_48x48 folder under the startup path.
             // Image.FromFile throws if a file is missing, which stops the form from being
             // constructed.
-            btnSelect.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\01-select.png");
-            btnPencil.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\03-pencil.png");
-            btnRect.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\04-rectangle.png");
-            btnOval.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\05-oval.png");
-            btnText.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\06-text.png");
-            btnLine.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\05-line.png");
-            btnEraser.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\09-eraser.png");
-            btnRedo.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\10-undo.png");
-            btnDelete.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\11-delete.png");
-            btnClearAll.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\11-rubbish.png");
-            btnCapturing.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\13-capture.png");
-            btn_Capturing_MC.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\14-lianxu.png");
-            btn_Record.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\16-record.png");
-            btnColor.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\07-color.png");
-            btnLineSize.Image = Image.FromFile(Application.StartupPath + "\\png_icons_48x48\\09-cuxi.png");
+            btnSelect.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/01-select.png");
+            btnPencil.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/03-pencil.png");
+            btnRect.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/04-rectangle.png");
+            btnOval.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/05-oval.png");
+            btnText.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/06-text.png");
+            btnLine.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/05-line.png");
+            btnEraser.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/09-eraser.png");
+            btnRedo.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/10-undo.png");
+            btnDelete.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/11-delete.png");
+            btnClearAll.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/11-rubbish.png");
+            btnCapturing.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/13-capture.png");
+            btn_Capturing_MC.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/14-lianxu.png");
+            btn_Record.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/16-record.png");
+            btnColor.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/07-color.png");
+            btnLineSize.Image = Image.FromFile(Application.StartupPath + "/png_icons_48x48/09-cuxi.png");
         }
 
         private void btnCapturing_Click(object sender, EventArgs e)

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using static EduOcxImageScanner.ToolButton.LanvatorPanel;
+using static EduOcxImageScanner.LanvatorPanel;
 
 namespace EduOcxImageScanner.ToolButton
 {
@@ -31,18 +31,18 @@ namespace EduOcxImageScanner.ToolButton
             
             // Icons are read from the png_icons_48x48 folder under the startup path; a missing
             // file throws here and the form is not created.
-            btnPictureinPicture.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\17-pic-in-pic.png");
-            btnActualSize.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\23-1-1.png");
-            btnFitToScreen.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\20-fit.png");
-            btnFullScreen.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\19-full.png");
-            btnRotate_90.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\22-turnL.png");
-            btnRotate90.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\21-turnR.png");
-            btnBrightness.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\18-bri.png");
-            btnSaturation.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\18-saturation.png");
-            btnContrast.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\17-contrast.png");
-            btn_Capturing_DA.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\12-caijain.png");
-            btnZoomout.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\04-zoom out.png");
-            btnZoomin.Image = Image.FromFile(Application.StartupPath + @"\png_icons_48x48\06-zomm in.png");
+            btnPictureinPicture.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/17-pic-in-pic.png");
+            btnActualSize.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/23-1-1.png");
+            btnFitToScreen.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/20-fit.png");
+            btnFullScreen.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/19-full.png");
+            btnRotate_90.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/22-turnL.png");
+            btnRotate90.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/21-turnR.png");
+            btnBrightness.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/18-bri.png");
+            btnSaturation.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/18-saturation.png");
+            btnContrast.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/17-contrast.png");
+            btn_Capturing_DA.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/12-caijain.png");
+            btnZoomout.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/04-zoom out.png");
+            btnZoomin.Image = Image.FromFile(Application.StartupPath + @"/png_icons_48x48/06-zomm in.png");
         }
 
         /// <summary>

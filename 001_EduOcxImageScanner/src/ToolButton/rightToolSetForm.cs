@@ -161,7 +161,7 @@ namespace EduOcxImageScanner.ToolButton
             {
                 indexCompare = resolutionComboBox.Items.Count - 1;
             }
-            resolutionComboBox.SelectedIndex = 0;
+            resolutionComboBox.SelectedIndex = indexCompare;
         }
 
         private void resolutionComboBox_SelectedIndexChanged(object sender, EventArgs e)
