@@ -45,6 +45,11 @@ namespace EduOcxImageScanner
             CommonData.Instance.rightToolSetFrm.Show(rightToolFrm.Pane, DockAlignment.Bottom, 0.55);
             CommonData.Instance.bottomFrm = new bottomForm();
             CommonData.Instance.bottomFrm.Show(dockPanel1, DockState.DockBottom);
+        }
+
+        private void EduMainForm_Shown(object sender, EventArgs e)
+        {
+            // The panes have their sizes only once the window shows: the picture is fitted again.
             CommonData.Instance.LanvatorPanel1.FullScreen();
         }
 
@@ -107,6 +112,7 @@ namespace EduOcxImageScanner
             resources.ApplyResources(this, "$this");
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EduMainForm_FormClosing);
             this.Load += new System.EventHandler(this.EduMainForm_Load);
+            this.Shown += new System.EventHandler(this.EduMainForm_Shown);
             this.ResumeLayout(false);
         }
     }
