@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using AxGarteRo;
 using EduOcxImageScanner.Language;
@@ -16,6 +17,7 @@ namespace EduOcxImageScanner
         private DockPanel dockPanel1;
         private VideoForm videoFrm;
         private rightToolForm rightToolFrm;
+        private Rectangle normalBounds;
 
         public EduMainForm()
         {
@@ -49,26 +51,35 @@ namespace EduOcxImageScanner
 
         private void EduMainForm_Shown(object sender, EventArgs e)
         {
-            // The panes have their sizes only once the window shows: the picture is fitted again.
+            // The panes have their sizes only once the window shows: the picture is fitted again,
+            // once (Mono raises Shown again when the border changes).
+            this.Shown -= EduMainForm_Shown;
             CommonData.Instance.LanvatorPanel1.FullScreen();
         }
 
         /// <summary>
-        /// The window fills the screen.
+        /// The window fills the screen, without a border.
         /// </summary>
         public void ShowWay()
         {
+            if (this.FormBorderStyle != FormBorderStyle.None)
+            {
+                normalBounds = this.Bounds;
+            }
             this.FormBorderStyle = FormBorderStyle.None;
-            this.WindowState = FormWindowState.Maximized;
+            this.Bounds = Screen.FromControl(this).Bounds;
         }
 
         /// <summary>
-        /// Back to the normal bordered window.
+        /// Back to the bordered window as it was before ShowWay.
         /// </summary>
         public void ShowWayFit()
         {
-            this.FormBorderStyle = FormBorderStyle.Sizable;
-            this.WindowState = FormWindowState.Normal;
+            if (this.FormBorderStyle == FormBorderStyle.None)
+            {
+                this.FormBorderStyle = FormBorderStyle.Sizable;
+                this.Bounds = normalBounds;
+            }
         }
 
         private void EduMainForm_FormClosing(object sender, FormClosingEventArgs e)

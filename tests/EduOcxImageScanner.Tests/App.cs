@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,9 +20,34 @@ namespace EduOcxImageScanner.Tests
         public static EduMainForm Main;
         private static Thread uiThread;
 
-        public static string StartupPath
+        /// <summary>
+        /// The DefaultLanguage that lan/LanguageDefine.xml held at the last start.
+        /// </summary>
+        public static string StartLanguage;
+
+        /// <summary>
+        /// The save folder that the first start finds in defaultconfig.ini.
+        /// </summary>
+        public static string SaveFolder;
+
+        public static string LanguageFile
         {
-            get { return Application.StartupPath; }
+            get { return Path.Combine(Application.StartupPath, "lan", "LanguageDefine.xml"); }
+        }
+
+        /// <summary>
+        /// First start only: a fresh defaultconfig.ini with a save folder and a name for the first
+        /// camera's VID/PID, and French as the default language.
+        /// </summary>
+        private static void Prepare()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "defaultconfig.ini"));
+            SaveFolder = NewFolder();
+            CommonData.SaveConfig("FilePath", "Customizepath", SaveFolder);
+            CommonData.SaveConfig("VID", "Vid1", "1E4E");
+            CommonData.SaveConfig("PID", "Pid1", "0103");
+            CommonData.SaveConfig("Name", "Name1", "Desk Camera");
+            File.WriteAllText(LanguageFile, "<Language><DefaultLanguage>fr-FR</DefaultLanguage></Language>");
         }
 
         /// <summary>
@@ -34,6 +60,14 @@ namespace EduOcxImageScanner.Tests
             {
                 return;
             }
+            if (SaveFolder == null)
+            {
+                Prepare();
+            }
+            // The windows of an earlier run are finalized now, not while the new one paints.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            StartLanguage = EduOcxImageScanner.Language.Language.ReadDefaultLanguage();
             Main = null;
             CommonData.hadOpened = false;
             uiThread = new Thread(() => typeof(EduMainForm).Assembly.EntryPoint.Invoke(null, null));
@@ -71,6 +105,28 @@ namespace EduOcxImageScanner.Tests
         public static void Ui(Action action)
         {
             Main.Invoke(action);
+        }
+
+        /// <summary>
+        /// The UI thread's own culture, read from a timer tick: Invoke runs in the caller's
+        /// culture.
+        /// </summary>
+        public static string UiCulture()
+        {
+            string name = null;
+            Ui(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                timer.Interval = 1;
+                timer.Tick += (sender, e) =>
+                {
+                    timer.Dispose();
+                    name = Thread.CurrentThread.CurrentUICulture.Name;
+                };
+                timer.Start();
+            });
+            WaitUntil(() => name != null);
+            return name;
         }
 
         /// <summary>
@@ -143,6 +199,60 @@ namespace EduOcxImageScanner.Tests
             Post(() => preview.Close());
             Finish(posted);
             return path;
+        }
+
+        /// <summary>
+        /// A capture with the drawing toolbar's button; returns the path its preview showed.
+        /// </summary>
+        public static string Capture()
+        {
+            return Preview(() => Field<Button>(CommonData.Instance.bottomFrm, "btnCapturing").PerformClick());
+        }
+
+        /// <summary>
+        /// Reads a picture without keeping its file open.
+        /// </summary>
+        public static Bitmap Picture(string path)
+        {
+            using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(path)))
+            using (Image image = Image.FromStream(stream))
+            {
+                return new Bitmap(image);
+            }
+        }
+
+        /// <summary>
+        /// Chooses the main camera and its resolution in the settings pane; the camera reopens
+        /// when either changes.
+        /// </summary>
+        public static void Camera(int device, string resolution)
+        {
+            ToolButton.rightToolSetForm settings = CommonData.Instance.rightToolSetFrm;
+            Ui(() =>
+            {
+                settings.cbDeviceList.SelectedIndex = device;
+                settings.resolutionComboBox.SelectedItem = resolution;
+            });
+        }
+
+        /// <summary>
+        /// The file of the first thumbnail in the image list.
+        /// </summary>
+        public static string FirstListed()
+        {
+            ListView list = Field<ListView>(CommonData.Instance.listViewFrm, "imageListView1");
+            return Ui(() => ((Manina.Windows.Forms.ImageListViewItem)list.Items[0]).FileName);
+        }
+
+        public static ToolButton.SubCamera OpenPictureInPicture()
+        {
+            Click(Form<ToolButton.rightToolForm>(), "btnPictureinPicture");
+            return (ToolButton.SubCamera)WaitForm("SubCamera");
+        }
+
+        public static T Form<T>() where T : Form
+        {
+            return Ui(() => Application.OpenForms.OfType<T>().First());
         }
 
         public static object Field(object target, string name)
