@@ -75,7 +75,7 @@ namespace EduOcxImageScanner.Tests
             uiThread.IsBackground = true;
             uiThread.Start();
             WaitUntil(() => (Main = Application.OpenForms["EduMainForm"] as EduMainForm) != null && Main.IsHandleCreated);
-            WaitUntil(() => Ui(() => Main.Visible && CommonData.Instance.bottomFrm != null && CommonData.hadOpened));
+            WaitUntil(() => Ui(() => Main.Visible && CommonData.Instance.bottomFrm != null && CommonData.hadOpened && Field<bool>(Main, "shown_raised")));
         }
 
         /// <summary>
@@ -83,6 +83,9 @@ namespace EduOcxImageScanner.Tests
         /// </summary>
         public static bool Close()
         {
+            // A dialog left undisposed would be finalized after its owner's thread has ended,
+            // which Mono does not survive.
+            Ui(() => Field<Form>(CommonData.Instance.bottomFrm, "multiCaptureSetting").Dispose());
             Post(() => Main.Close());
             return uiThread.Join(10000);
         }

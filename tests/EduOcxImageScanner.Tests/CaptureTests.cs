@@ -49,6 +49,7 @@ namespace EduOcxImageScanner.Tests
         public void MergeCapture_PutsBothCamerasSideBySideInOneJpeg()
         {
             App.Start();
+            App.Click(CommonData.Instance.bottomFrm, "btnClearAll");
             SubCamera pip = App.OpenPictureInPicture();
             string path;
             try

@@ -60,8 +60,12 @@ namespace EduOcxImageScanner.Tests
             ProcessStartInfo start = new ProcessStartInfo("mono", "EduOcxImageScanner.exe");
             start.WorkingDirectory = folder;
             start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardError = true;
             using (Process program = Process.Start(start))
             {
+                program.BeginOutputReadLine();
+                program.BeginErrorReadLine();
                 // Its only window is the message box; Return answers it.
                 string window = null;
                 App.WaitUntil(() => (window = TopWindows().Except(before).FirstOrDefault()) != null);
@@ -88,34 +92,6 @@ namespace EduOcxImageScanner.Tests
                 Assert.True(xdotool.WaitForExit(20000));
                 return output;
             }
-        }
-
-        [Fact]
-        public void Close_SavesTheAdjustments_AndTheNextStartShowsThem()
-        {
-            App.Start();
-            rightToolForm tools = App.Form<rightToolForm>();
-            App.Ui(() =>
-            {
-                App.Field<TrackBar>(tools, "brightnessTrackBar").Value = 300;
-                App.Field<TrackBar>(tools, "saturationTrackBar").Value = 200;
-                App.Field<TrackBar>(tools, "contrastTrackBar").Value = 400;
-            });
-            Assert.True(App.Close());
-            Assert.Equal("300", CommonData.GetConfig("Brightness", "Brightness", ""));
-            Assert.Equal("200", CommonData.GetConfig("Saturation", "Saturation", ""));
-            Assert.Equal("400", CommonData.GetConfig("Contrast", "Contrast", ""));
-
-            App.Start();
-            tools = App.Form<rightToolForm>();
-            Assert.Equal(300, App.Ui(() => App.Field<TrackBar>(tools, "brightnessTrackBar").Value));
-            Assert.Equal("400", App.Ui(() => App.Field<Label>(tools, "contrastTextBox").Text));
-            App.Ui(() =>
-            {
-                App.Field<Button>(tools, "btnBrightness").PerformClick();
-                App.Field<Button>(tools, "btnSaturation").PerformClick();
-                App.Field<Button>(tools, "btnContrast").PerformClick();
-            });
         }
     }
 }

@@ -1,0 +1,65 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EduOcxImageScanner.Properties;
+using EduOcxImageScanner.ToolButton;
+using Xunit;
+
+namespace EduOcxImageScanner.Tests
+{
+    public class ImageListTests
+    {
+        [Fact]
+        public void DoubleClickOpensTheFile_RemoveTakesItOff_DeleteRemovesTheFile_ClearEmpties()
+        {
+            App.Start();
+            App.Ui(() => CommonData.Instance.rightToolSetFrm.cbFileType.SelectedIndex = 2);
+            string first = App.Capture();
+            string second = App.Capture();
+            ListViewForm form = CommonData.Instance.listViewFrm;
+            ListView list = App.Field<ListView>(form, "imageListView1");
+
+            // The system's opener, here a script first on PATH that notes what it was given. Where
+            // Mono cannot hand the file on, the error shows in a message box instead.
+            string bin = App.NewFolder();
+            string opened = Path.Combine(bin, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            IAsyncResult open = App.Post(() =>
+            {
+                ListViewItem item = list.Items[0];
+                item.Selected = true;
+                Rectangle bounds = item.Bounds;
+                App.Call(list, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0));
+            });
+            App.WaitUntil(() => File.Exists(opened) || App.IsShown("MessageBoxForm"));
+            if (File.Exists(opened))
+            {
+                App.WaitUntil(() => File.ReadAllText(opened).Trim() == second);
+            }
+            else
+            {
+                Assert.NotEqual("", App.AnswerMessageBox());
+            }
+            App.Finish(open);
+
+            App.Ui(() => App.Field<ToolStripMenuItem>(form, "deleteToolStripMenuItem").PerformClick());
+            Assert.Equal(first, App.FirstListed());
+            Assert.True(File.Exists(second));
+
+            App.Ui(() => list.Items[0].Selected = true);
+            IAsyncResult delete = App.Post(() => App.Field<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick());
+            Assert.Equal(Resources.Delete, App.AnswerMessageBox());
+            App.Finish(delete);
+            Assert.False(File.Exists(first));
+            Assert.DoesNotContain(first, App.Ui(() => list.Items.Cast<Manina.Windows.Forms.ImageListViewItem>().Select(i => i.FileName).ToArray()));
+
+            App.Ui(() => App.Field<ToolStripMenuItem>(form, "clearToolStripMenuItem").PerformClick());
+            Assert.Equal(0, App.Ui(() => list.Items.Count));
+        }
+    }
+}
