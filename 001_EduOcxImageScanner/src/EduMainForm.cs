@@ -15,8 +15,6 @@ namespace EduOcxImageScanner
     public class EduMainForm : Form, ILanguage
     {
         private DockPanel dockPanel1;
-        private VideoForm videoFrm;
-        private rightToolForm rightToolFrm;
         private Rectangle normalBounds;
 
         public EduMainForm()
@@ -37,11 +35,10 @@ namespace EduOcxImageScanner
         {
             // The video shows first: the settings pane opens the camera and fits it into the video
             // pane. The drawing toolbar comes after the camera is open.
-            videoFrm = new VideoForm();
-            videoFrm.Show(dockPanel1, DockState.Document);
+            new VideoForm().Show(dockPanel1, DockState.Document);
             CommonData.Instance.listViewFrm = new ListViewForm();
             CommonData.Instance.listViewFrm.Show(dockPanel1, DockState.DockLeft);
-            rightToolFrm = new rightToolForm();
+            rightToolForm rightToolFrm = new rightToolForm();
             rightToolFrm.Show(dockPanel1, DockState.DockRight);
             CommonData.Instance.rightToolSetFrm = new rightToolSetForm();
             CommonData.Instance.rightToolSetFrm.Show(rightToolFrm.Pane, DockAlignment.Bottom, 0.55);
