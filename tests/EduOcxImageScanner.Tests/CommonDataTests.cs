@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
@@ -66,7 +67,7 @@ namespace EduOcxImageScanner.Tests
             string tall = Solid(folder, 100, 200, Color.Blue);
             string merged = Path.Combine(folder, "merged.jpg");
             CommonData.GetMergeImage(wide, tall, 0, merged, 75, 500, 500);
-            Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { File.ReadAllBytes(merged)[0], File.ReadAllBytes(merged)[1] });
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(merged).Take(2).ToArray());
             using (Bitmap picture = App.Picture(merged))
             {
                 Assert.Equal(new Size(1000, 500), picture.Size);
