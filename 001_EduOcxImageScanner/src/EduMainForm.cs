@@ -24,6 +24,14 @@ namespace EduOcxImageScanner
             // before any of them is created.
             CommonData.Instance.Camera1 = new AxLanvatorOcx();
             CommonData.Instance.LanvatorPanel1 = new LanvatorPanel(CommonData.Instance.Camera1);
+            CommonData.Instance.Camera1.OnRotation += onCameraRotaion;
+        }
+
+        private void onCameraRotaion(object sender, _DLanvatorOcxEvents_OnRotationEvent e)
+        {
+            // Re-bases the panel on the turned frame's size, so the picture keeps its proportions.
+            CommonData.Instance.LanvatorPanel1.SetBaseSize(e.width, e.height);
+            CommonData.Instance.LanvatorPanel1.FullScreen();
         }
 
         void ILanguage.ChangeFormCultrue(string cultureName)

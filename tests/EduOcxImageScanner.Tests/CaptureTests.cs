@@ -120,12 +120,12 @@ namespace EduOcxImageScanner.Tests
             App.Click(setting, "btnStart");
             App.WaitUntil(() => App.Ui(() => list.Items.Count) == listed + 3);
 
-            // Stop ends the run at its next tick; after Close a capture shows its preview again.
+            // Stop and Close before the next tick end the run; a capture shows its preview again.
             App.Click(setting, "btnStop");
-            App.WaitUntil(() => !App.Field<bool>(bottom, "isMutilCaptrueing"));
-            Assert.Equal(listed + 3, App.Ui(() => list.Items.Count));
             App.Click(setting, "btnClose");
             App.Finish(dialog);
+            Assert.False(App.Field<bool>(bottom, "isMutilCaptrueing"));
+            Assert.Equal(listed + 3, App.Ui(() => list.Items.Count));
             Assert.Equal(App.Capture(), App.FirstListed());
         }
 

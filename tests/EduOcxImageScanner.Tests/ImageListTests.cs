@@ -22,8 +22,7 @@ namespace EduOcxImageScanner.Tests
             ListViewForm form = CommonData.Instance.listViewFrm;
             ListView list = App.Field<ListView>(form, "imageListView1");
 
-            // The system's opener, here a script first on PATH that notes what it was given. Where
-            // Mono cannot hand the file on, the error shows in a message box instead.
+            // The system's opener, here a script first on PATH that notes what it was given.
             string bin = App.NewFolder();
             string opened = Path.Combine(bin, "opened.txt");
             File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
@@ -36,15 +35,7 @@ namespace EduOcxImageScanner.Tests
                 Rectangle bounds = item.Bounds;
                 App.Call(list, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0));
             });
-            App.WaitUntil(() => File.Exists(opened) || App.IsShown("MessageBoxForm"));
-            if (File.Exists(opened))
-            {
-                App.WaitUntil(() => File.ReadAllText(opened).Trim() == second);
-            }
-            else
-            {
-                Assert.NotEqual("", App.AnswerMessageBox());
-            }
+            App.WaitUntil(() => File.Exists(opened) && File.ReadAllText(opened).Trim() == second);
             App.Finish(open);
 
             App.Ui(() => App.Field<ToolStripMenuItem>(form, "deleteToolStripMenuItem").PerformClick());

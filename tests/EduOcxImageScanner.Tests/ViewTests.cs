@@ -48,7 +48,10 @@ namespace EduOcxImageScanner.Tests
             Assert.InRange(App.Ui(() => Panel.GetScal()), 1.56, 1.57);
             Assert.InRange(after.X + 100.0 * after.Width / before.Width - (before.X + 100), -4, 4);
             Assert.InRange(after.Y + 50.0 * after.Height / before.Height - (before.Y + 50), -4, 4);
-            Assert.Equal((int)(App.Ui(() => Panel.GetScal()) * 100), App.Ui(() => zoom.Value));
+            Assert.Equal((int)Math.Round(App.Ui(() => Panel.GetScal()) * 100), App.Ui(() => zoom.Value));
+            App.Ui(() => zoom.Value = 53);
+            App.Click(tools, "btnZoomin");
+            Assert.Equal(58, App.Ui(() => zoom.Value));
 
             Rectangle window = App.Ui(() => App.Main.Bounds);
             App.Click(tools, "btnFullScreen");
@@ -57,6 +60,9 @@ namespace EduOcxImageScanner.Tests
             App.Click(tools, "btnFitToScreen");
             Assert.Equal(window, App.Ui(() => App.Main.Bounds));
             Assert.Equal(FormBorderStyle.Sizable, App.Ui(() => App.Main.FormBorderStyle));
+            Point offCentre = App.Ui(() => Centre(Panel.Bounds) - new Size(Centre(Panel.Parent.ClientRectangle)));
+            Assert.InRange(offCentre.X, -1, 1);
+            Assert.InRange(offCentre.Y, -1, 1);
         }
 
         [Fact]
@@ -103,6 +109,8 @@ namespace EduOcxImageScanner.Tests
             AxLanvatorOcx camera = CommonData.Instance.Camera1;
             App.Click(tools, "btnRotate90");
             Assert.Equal(1, App.Field<int>(camera, "rotation"));
+            Size panel = App.Ui(() => CommonData.Instance.LanvatorPanel1.Size);
+            Assert.Equal(480.0 / 640, (double)panel.Width / panel.Height, 2);
             using (Bitmap picture = App.Picture(App.Capture()))
             {
                 Assert.Equal(new Size(480, 640), picture.Size);

@@ -59,7 +59,16 @@ namespace EduOcxImageScanner.ToolButton
                 try
                 {
                     System.Diagnostics.Process pc = new System.Diagnostics.Process();
-                    pc.StartInfo.FileName = selectedItem.FileName;
+                    // Mono cannot open a data file by itself, so on Unix xdg-open is handed the file.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        pc.StartInfo.FileName = "xdg-open";
+                        pc.StartInfo.Arguments = "\"" + selectedItem.FileName + "\"";
+                    }
+                    else
+                    {
+                        pc.StartInfo.FileName = selectedItem.FileName;
+                    }
                     pc.Start();
                 }
                 catch (Exception ex)

@@ -148,6 +148,7 @@ namespace EduOcxImageScanner.ToolButton
             isPuase = false;
             // This stops the ticks so no capture event fires after the window closes.
             tme_MC.Enabled = false;
+            fireMutilCaptureDoneEvent(getMutilCaptureDone(MutilCaptureOperation.Stop));
             cbImterval.SelectedIndex = 0;
         }
 

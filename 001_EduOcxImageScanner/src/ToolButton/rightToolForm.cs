@@ -163,10 +163,10 @@ namespace EduOcxImageScanner.ToolButton
         /// </summary>
         private void btnFitToScreen_Click(object sender, EventArgs e)
         {
-            CommonData.Instance.LanvatorPanel1.FitScreen();
-
             EduMainForm theMainForm = Application.OpenForms["EduMainForm"] as EduMainForm;
             theMainForm.ShowWayFit();
+
+            CommonData.Instance.LanvatorPanel1.FitScreen();
         }
         /// <summary>
         /// 全屏
@@ -293,7 +293,7 @@ namespace EduOcxImageScanner.ToolButton
             }
             // Setting Value raises mac_ZoomingValue_ValueChanged, which calls ScalWindow again
             // with the clamped scale; e.g. a scale of 2.5 is pushed back to 2.0.
-            mac_ZoomingValue.Value = (int)(nowScal * 100);
+            mac_ZoomingValue.Value = (int)Math.Round(nowScal * 100);
         }
         #endregion
 

@@ -211,8 +211,8 @@ namespace EduOcxImageScanner.ToolButton
                 }
                 CommonData.Instance.SetPath();
                 CommonData.Instance.Camera1.SetWorkSpace(CommonData.Instance.CustomSavingPath);
-                CommonData.Instance.Camera1.SetAutoRotation(chkAutoBlack.Checked);
-                CommonData.Instance.Camera1.SetAutoRemoveBlackBorder(chkCorrection.Checked);
+                CommonData.Instance.Camera1.SetAutoRotation(chkCorrection.Checked);
+                CommonData.Instance.Camera1.SetAutoRemoveBlackBorder(chkAutoBlack.Checked);
                 CommonData.Instance.LanvatorPanel1.FullScreen();
 
                 // bottomFrm may not exist yet during startup. When it does, its handlers are
