@@ -21,11 +21,6 @@ namespace EduOcxImageScanner.Tests
         private static Thread uiThread;
 
         /// <summary>
-        /// The DefaultLanguage that lan/LanguageDefine.xml held at the last start.
-        /// </summary>
-        public static string StartLanguage;
-
-        /// <summary>
         /// The save folder that the first start finds in defaultconfig.ini.
         /// </summary>
         public static string SaveFolder;
@@ -67,7 +62,6 @@ namespace EduOcxImageScanner.Tests
             // The windows of an earlier run are finalized now, not while the new one paints.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            StartLanguage = EduOcxImageScanner.Language.Language.ReadDefaultLanguage();
             Main = null;
             CommonData.hadOpened = false;
             uiThread = new Thread(() => typeof(EduMainForm).Assembly.EntryPoint.Invoke(null, null));
@@ -111,12 +105,13 @@ namespace EduOcxImageScanner.Tests
         }
 
         /// <summary>
-        /// The UI thread's own culture, read from a timer tick: Invoke runs in the caller's
-        /// culture.
+        /// Runs func from a timer tick, in the UI thread's own culture as a click does: Invoke
+        /// runs in the caller's culture, and a culture set there does not stay.
         /// </summary>
-        public static string UiCulture()
+        public static T Queued<T>(Func<T> func)
         {
-            string name = null;
+            bool done = false;
+            T result = default(T);
             Ui(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -124,12 +119,13 @@ namespace EduOcxImageScanner.Tests
                 timer.Tick += (sender, e) =>
                 {
                     timer.Dispose();
-                    name = Thread.CurrentThread.CurrentUICulture.Name;
+                    result = func();
+                    done = true;
                 };
                 timer.Start();
             });
-            WaitUntil(() => name != null);
-            return name;
+            WaitUntil(() => done);
+            return result;
         }
 
         /// <summary>

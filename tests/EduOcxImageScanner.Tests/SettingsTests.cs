@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -97,6 +96,13 @@ namespace EduOcxImageScanner.Tests
             Assert.Equal(80, App.Field<int>(camera, "jpgQuality"));
             Assert.True(App.Field<bool>(camera, "autoRemoveBlackBorder"));
             Assert.True(App.Field<bool>(camera, "autoRotation"));
+
+            // Reopening the camera hands each flag to the call its label names.
+            App.Ui(() => Settings.chkCorrection.Checked = false);
+            App.Camera(0, "800*600");
+            App.Camera(0, "640*480");
+            Assert.True(App.Field<bool>(camera, "autoRemoveBlackBorder"));
+            Assert.False(App.Field<bool>(camera, "autoRotation"));
             App.Ui(() =>
             {
                 Settings.cbFileQuailty.SelectedIndex = 5;
@@ -112,19 +118,31 @@ namespace EduOcxImageScanner.Tests
             bottomForm bottom = CommonData.Instance.bottomFrm;
             Button select = App.Field<Button>(bottom, "btnSelect");
             ComboBox language = App.Field<ComboBox>(Settings, "cmbLanguage");
-            App.Ui(() =>
+            // Chosen as a click does, so the UI thread keeps the language.
+            App.Queued(() =>
             {
                 select.Location = new Point(0, 0);
                 bottom.toolTip1.SetToolTip(select, "");
                 language.SelectedIndex = 4;
+                return true;
             });
             Assert.Equal(new Point(144, 6), App.Ui(() => select.Location));
-            Assert.Equal(new ComponentResourceManager(typeof(bottomForm)).GetString("btnSelect.ToolTip"), App.Ui(() => bottom.toolTip1.GetToolTip(select)));
+            Assert.Equal("设置", App.Ui(() => Settings.Text));
+            Assert.Equal("选择标注", App.Ui(() => bottom.toolTip1.GetToolTip(select)));
+            Button lockButton = App.Field<Button>(bottom, "btnLock");
+            string lockTip = App.Queued(() =>
+            {
+                lockButton.PerformClick();
+                string tip = bottom.toolTip1.GetToolTip(lockButton);
+                lockButton.PerformClick();
+                return tip;
+            });
+            Assert.Contains(lockTip, new[] { "锁定：拖动画面而不是绘图", "解锁：恢复在画面上绘图" });
             Assert.Equal(new[] { "真彩", "二值化", "灰度" }, App.Ui(() => Settings.colorModeCombobox.Items.Cast<string>().ToArray()));
             Assert.Equal("中文", App.Ui(() => language.Items[4]));
             Assert.Equal("zh-CN", EduOcxImageScanner.Language.Language.ReadDefaultLanguage());
 
-            App.Ui(() => language.SelectedIndex = 5);
+            App.Queued(() => language.SelectedIndex = 5);
             Assert.Equal("True color", App.Ui(() => Settings.colorModeCombobox.Items[0]));
             Assert.Equal("en-US", EduOcxImageScanner.Language.Language.ReadDefaultLanguage());
             App.Ui(() => Settings.colorModeCombobox.SelectedIndex = 0);

@@ -17,7 +17,7 @@ namespace EduOcxImageScanner.Tests
         public void Start_ShowsTheFivePanesAndTheNamedCameraFitted()
         {
             App.Start();
-            Assert.Equal(App.StartLanguage, App.UiCulture());
+            Assert.Equal(EduOcxImageScanner.Language.Language.ReadDefaultLanguage(), App.Queued(() => Thread.CurrentThread.CurrentUICulture.Name));
             Assert.Equal("EduMainForm", App.Main.Name);
 
             DockPanel dock = App.Field<DockPanel>(App.Main, "dockPanel1");

@@ -147,8 +147,8 @@ namespace EduOcxImageScanner.ToolButton {
         private System.Windows.Forms.SplitContainer SubCameraSplitContainer;
         private System.Windows.Forms.Button btnCaptureSubCamera;
         private System.Windows.Forms.ToolTip toolTip1;
-        public System.Windows.Forms.Button btnL90;
-        public System.Windows.Forms.Button btnR90;
+        internal System.Windows.Forms.Button btnL90;
+        internal System.Windows.Forms.Button btnR90;
         private System.Windows.Forms.Button btn_Record;
         private System.Windows.Forms.Label lblShowRecordTime;
     }

@@ -337,7 +337,7 @@ namespace EduOcxImageScanner.ToolButton
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ToolTip toolTip1;
         public System.Windows.Forms.ComboBox cbDeviceList;
-        public System.Windows.Forms.CheckBox cb_UseDateAsPerfix;
+        internal System.Windows.Forms.CheckBox cb_UseDateAsPerfix;
         public System.Windows.Forms.TextBox txtSavingIncrease;
         public System.Windows.Forms.Panel pnlLeft;
         public System.Windows.Forms.TextBox txtSavingPerfix;
