@@ -2,6 +2,7 @@
 // here serves: a ListView of large icons showing each item's picture as a thumbnail, with only
 // the members the program uses.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -49,6 +50,7 @@ namespace Manina.Windows.Forms
             LargeImageList = new ImageList();
             LargeImageList.ColorDepth = ColorDepth.Depth32Bit;
             Items = new ImageListViewItemCollection(this);
+            SelectedItems = new ImageListViewSelectedItemCollection(this);
         }
 
         public event ItemDoubleClickEventHandler ItemDoubleClick;
@@ -63,13 +65,7 @@ namespace Manina.Windows.Forms
 
         public new ImageListViewItemCollection Items { get; private set; }
 
-        /// <summary>
-        /// A copy, so that callers may remove items while they walk it.
-        /// </summary>
-        public new List<ImageListViewItem> SelectedItems
-        {
-            get { return base.SelectedItems.Cast<ImageListViewItem>().ToList(); }
-        }
+        public new ImageListViewSelectedItemCollection SelectedItems { get; private set; }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
@@ -126,6 +122,40 @@ namespace Manina.Windows.Forms
             {
                 owner.BaseItems.Clear();
                 owner.LargeImageList.Images.Clear();
+            }
+        }
+
+        /// <summary>
+        /// The selected items, read from the list as they are walked, not a copy.
+        /// </summary>
+        public class ImageListViewSelectedItemCollection : IEnumerable<ImageListViewItem>
+        {
+            private readonly ImageListView owner;
+
+            internal ImageListViewSelectedItemCollection(ImageListView owner)
+            {
+                this.owner = owner;
+            }
+
+            public int Count
+            {
+                get { return Enumerable.Count(this); }
+            }
+
+            public IEnumerator<ImageListViewItem> GetEnumerator()
+            {
+                for (int i = 0; i < owner.BaseItems.Count; i++)
+                {
+                    if (owner.BaseItems[i].Selected)
+                    {
+                        yield return (ImageListViewItem)owner.BaseItems[i];
+                    }
+                }
+            }
+
+            IEnumerator IEnumerable.GetEnumerator()
+            {
+                return GetEnumerator();
             }
         }
 

@@ -147,7 +147,7 @@ namespace EduOcxImageScanner
                 //加载指定xml,可能出现异常（文件不存在，或无法访问等）
                 xd.Load(reader);
                 System.Xml.XmlNode xn = xd.DocumentElement;
-                System.Xml.XmlNode xn2 = xn.SelectSingleNode("DefaultLanguage");
+                System.Xml.XmlNode xn2 = xn.SelectSingleNode(".//DefaultLanguage");
                 if (xn2 != null)
                 {
                     language = xn2.InnerText;
@@ -156,6 +156,7 @@ namespace EduOcxImageScanner
             }
             catch (Exception ex)
             {
+                reader.Close();
                 // Rethrowing with only the message drops the original exception type and stack
                 // trace.
                 throw new Exception(ex.Message);

@@ -38,16 +38,24 @@ namespace EduOcxImageScanner.Tests
             App.WaitUntil(() => File.Exists(opened) && File.ReadAllText(opened).Trim() == second);
             App.Finish(open);
 
+            // Each command takes every selected item, here the two captures.
+            int listed = App.Ui(() => list.Items.Count);
+            App.Ui(() => list.Items[1].Selected = true);
             App.Ui(() => App.Field<ToolStripMenuItem>(form, "deleteToolStripMenuItem").PerformClick());
-            Assert.Equal(first, App.FirstListed());
-            Assert.True(File.Exists(second));
+            Assert.Equal(listed - 2, App.Ui(() => list.Items.Count));
+            Assert.True(File.Exists(first) && File.Exists(second));
 
-            App.Ui(() => list.Items[0].Selected = true);
+            App.Ui(() =>
+            {
+                form.InsertImageToListView(first);
+                form.InsertImageToListView(second);
+                list.Items[0].Selected = list.Items[1].Selected = true;
+            });
             IAsyncResult delete = App.Post(() => App.Field<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick());
             Assert.Equal(Resources.Delete, App.AnswerMessageBox());
             App.Finish(delete);
-            Assert.False(File.Exists(first));
-            Assert.DoesNotContain(first, App.Ui(() => list.Items.Cast<Manina.Windows.Forms.ImageListViewItem>().Select(i => i.FileName).ToArray()));
+            Assert.False(File.Exists(first) || File.Exists(second));
+            Assert.Equal(listed - 2, App.Ui(() => list.Items.Count));
 
             App.Ui(() => App.Field<ToolStripMenuItem>(form, "clearToolStripMenuItem").PerformClick());
             Assert.Equal(0, App.Ui(() => list.Items.Count));

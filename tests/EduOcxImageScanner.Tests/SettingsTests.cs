@@ -123,9 +123,12 @@ namespace EduOcxImageScanner.Tests
             {
                 select.Location = new Point(0, 0);
                 bottom.toolTip1.SetToolTip(select, "");
+                Settings.colorModeCombobox.SelectedIndex = 2;
                 language.SelectedIndex = 4;
                 return true;
             });
+            Assert.Equal(4, App.Ui(() => language.SelectedIndex));
+            Assert.Equal(2, App.Ui(() => Settings.colorModeCombobox.SelectedIndex));
             Assert.Equal(new Point(144, 6), App.Ui(() => select.Location));
             Assert.Equal("设置", App.Ui(() => Settings.Text));
             Assert.Equal("选择标注", App.Ui(() => bottom.toolTip1.GetToolTip(select)));
@@ -141,6 +144,22 @@ namespace EduOcxImageScanner.Tests
             Assert.Equal(new[] { "真彩", "二值化", "灰度" }, App.Ui(() => Settings.colorModeCombobox.Items.Cast<string>().ToArray()));
             Assert.Equal("中文", App.Ui(() => language.Items[4]));
             Assert.Equal("zh-CN", EduOcxImageScanner.Language.Language.ReadDefaultLanguage());
+
+            // The file as a DataSet writes it under .NET, its row wrapped in a dataset root; every
+            // open form then takes its own resources, with the saved language and with a named one.
+            File.WriteAllText(App.LanguageFile, "<NewDataSet><Language><DefaultLanguage>ja-JP</DefaultLanguage></Language></NewDataSet>");
+            Assert.Equal("ja-JP", EduOcxImageScanner.Language.Language.ReadDefaultLanguage());
+            Assert.Equal("設定", App.Queued(() =>
+            {
+                EduOcxImageScanner.Language.Language.ChangeFormCultrue(App.Main, true);
+                return Settings.Text;
+            }));
+            Assert.Equal("設定", App.Queued(() =>
+            {
+                Settings.Text = "";
+                EduOcxImageScanner.Language.Language.ChangeFormCultrue(App.Main, "ja-JP", true);
+                return Settings.Text;
+            }));
 
             App.Queued(() => language.SelectedIndex = 5);
             Assert.Equal("True color", App.Ui(() => Settings.colorModeCombobox.Items[0]));
@@ -180,6 +199,11 @@ namespace EduOcxImageScanner.Tests
             App.WaitUntil(() => App.Ui(() => time.Text) == "00:00:01");
             App.Ui(() => pip.Close());
             Assert.True(App.Ui(() => pip.Visible));
+            App.Click(pip, "btn_Record");
+            Assert.False(CommonData.Instance.recordStatus2);
+
+            // A record that the camera cannot start leaves the window free to close.
+            App.Ui(() => camera.CloseCamera());
             App.Click(pip, "btn_Record");
             Assert.False(CommonData.Instance.recordStatus2);
 

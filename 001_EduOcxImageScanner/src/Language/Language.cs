@@ -23,16 +23,15 @@ namespace EduOcxImageScanner.Language
             // them up by the current UI culture.
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(lanString);
 
-            // Resources come from the type of frm, so with allFormChange each other open form is
-            // resolved against frm's resources and only fields whose names match keys there
-            // change.
+            // Resources come from the type of each form, so with allFormChange every open form is
+            // resolved against its own resources.
             ComponentResourceManager resources = new ComponentResourceManager(frm.GetType());
 
             if (allFormChange)
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    ForeachControl(form, resources);
+                    ForeachControl(form, new ComponentResourceManager(form.GetType()));
                 }
             }
             else
@@ -67,7 +66,7 @@ namespace EduOcxImageScanner.Language
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    ForeachControl(form, resources);
+                    ForeachControl(form, new ComponentResourceManager(form.GetType()));
                 }
             }
             else
@@ -132,7 +131,9 @@ namespace EduOcxImageScanner.Language
                 xmlLanguage.Load(xmlReader);
                 XmlNode root = xmlLanguage.DocumentElement;
 
-                XmlNode xnDefault = root.SelectSingleNode("DefaultLanguage");
+                // The element may sit in a dataset root that wraps the Language row, as the
+                // DataSet writes it in SaveDefaultLanguage.
+                XmlNode xnDefault = root.SelectSingleNode(".//DefaultLanguage");
 
                 // Used when the file has no DefaultLanguage element under the root.
                 string ret = "en-US";
@@ -140,13 +141,12 @@ namespace EduOcxImageScanner.Language
                 {
                     ret = xnDefault.InnerText;
                 }
-                // Close is skipped when an exception is thrown, so the reader stays open in that
-                // case.
                 xmlReader.Close();
                 return ret;
             }
             catch (Exception ex)
             {
+                xmlReader.Close();
                 throw new Exception(ex.Message);
             }
         }
@@ -196,7 +196,7 @@ namespace EduOcxImageScanner.Language
                 xmlLanguage.Load(xmlReader);
                 XmlNode root = xmlLanguage.DocumentElement;
 
-                XmlNode xnDefault = root.SelectSingleNode("DefaultLanguage");
+                XmlNode xnDefault = root.SelectSingleNode(".//DefaultLanguage");
 
                 if (xnDefault != null)
                 {
@@ -207,6 +207,7 @@ namespace EduOcxImageScanner.Language
             }
             catch (Exception ex)
             {
+                xmlReader.Close();
                 throw new Exception(ex.Message);
             }
             

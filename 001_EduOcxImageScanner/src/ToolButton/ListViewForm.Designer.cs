@@ -81,7 +81,7 @@ namespace EduOcxImageScanner.ToolButton
         private void imageListView1_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
-                contextMenuStrip1.Show();
+                contextMenuStrip1.Show(imageListView1, e.Location);
         }
 
         public void InsertImageToListView(string fileName)
@@ -101,7 +101,7 @@ namespace EduOcxImageScanner.ToolButton
             if (imageListView1.SelectedItems.Count == 0)
                 return;
             
-            foreach (ImageListViewItem item in imageListView1.SelectedItems)
+            foreach (ImageListViewItem item in new List<ImageListViewItem>(imageListView1.SelectedItems))
             {
                 imageListView1.Items.Remove(item);
             }
@@ -119,7 +119,7 @@ namespace EduOcxImageScanner.ToolButton
             
             if (MessageBox.Show(Properties.Resources.Delete, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                foreach (ImageListViewItem item in imageListView1.SelectedItems)
+                foreach (ImageListViewItem item in new List<ImageListViewItem>(imageListView1.SelectedItems))
                 {
                     imageListView1.Items.Remove(item);
                     try

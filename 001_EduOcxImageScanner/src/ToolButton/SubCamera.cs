@@ -63,6 +63,7 @@ namespace EduOcxImageScanner.ToolButton
         private void SubCamera_Load(object sender, EventArgs e)
         {
             //定时显示录制时间
+            aTimer.SynchronizingObject = this;
             aTimer.Elapsed += new System.Timers.ElapsedEventHandler(TimedEvent);
 
             // Chooses any device other than the main camera's index. A device whose name equals
@@ -223,6 +224,7 @@ namespace EduOcxImageScanner.ToolButton
             // camera is closed before its reference is dropped.
             CommonData.Instance.rightToolSetFrm.lastDevId2 = -1;
             CommonData.Instance.subCamera = null;
+            rightToolSetForm.LanguageChange -= this.ChangeButtonTip;
 
             CommonData.Instance.Camera2.CloseCamera();
             CommonData.Instance.Camera2 = null;
@@ -287,9 +289,8 @@ namespace EduOcxImageScanner.ToolButton
                     lblShowRecordTime.Text = "";
 
                     flagRecord = "停止";
+                    CommonData.Instance.recordStatus2 = true;
                 }
-
-                CommonData.Instance.recordStatus2 = true;
             }
             else if (flagRecord == "停止")
             {

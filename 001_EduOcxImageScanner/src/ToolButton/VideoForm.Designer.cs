@@ -141,6 +141,7 @@ namespace EduOcxImageScanner.ToolButton
                 frmInputText.ShowDialog();
                 if (frmInputText.GetContextText() != "")
                     CommonData.Instance.Camera1.PaintDrawText((int)(x / CommonData.Instance.LanvatorPanel1.GetScal()), (int)(y / CommonData.Instance.LanvatorPanel1.GetScal()), frmInputText.GetContextText());
+                frmInputText.Dispose();
             }
         }
         #endregion

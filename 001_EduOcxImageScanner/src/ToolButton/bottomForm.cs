@@ -74,9 +74,9 @@ namespace EduOcxImageScanner.ToolButton
                 CommonData.Instance.Camera2.SetImageType(CommonData.Instance.rightToolSetFrm.cbFileType.Text);
                 string imagePath1 = CommonData.Instance.Camera1.Cap();
                 string imagePath2 = CommonData.Instance.Camera2.Cap();
-                // The merged file name comes from the time of day, on a 12-hour clock down to the
+                // The merged file name comes from the time of day, on a 24-hour clock down to the
                 // second.
-                string imagePath = CommonData.Instance.CustomSavingPath + "\\Merge" + DateTime.Now.ToString("hhmmss") + ".jpg";
+                string imagePath = CommonData.Instance.CustomSavingPath + "\\Merge" + DateTime.Now.ToString("HHmmss") + ".jpg";
                 CommonData.GetMergeImage(imagePath1, imagePath2, 0, imagePath, 75, 500, 500);
                 strImagePath = imagePath;
                 CommonData.Instance.sp.Play();
@@ -397,12 +397,12 @@ namespace EduOcxImageScanner.ToolButton
                 return;
             }           
 
-            CommonData.Instance.SetPath();
-            CommonData.Instance.Camera1.SetWorkSpace(CommonData.Instance.CustomSavingPath);
             if (CommonData.Instance.Camera1 == null)
             {
                 return;
             }
+            CommonData.Instance.SetPath();
+            CommonData.Instance.Camera1.SetWorkSpace(CommonData.Instance.CustomSavingPath);
             // flagRecord is a two-state toggle compared by literal string, so the values assigned
             // below must match these comparisons exactly.
             if (flagRecord == "录制")
@@ -419,8 +419,8 @@ namespace EduOcxImageScanner.ToolButton
                     aTimer.Enabled = true;
                     lblShowRecordTime.Text = "";
                     flagRecord = "停止";
+                    CommonData.Instance.recordStatus = true;
                 }
-                CommonData.Instance.recordStatus = true;
             }
             else if (flagRecord == "停止")
             {

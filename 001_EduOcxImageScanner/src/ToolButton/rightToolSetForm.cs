@@ -245,12 +245,17 @@ namespace EduOcxImageScanner.ToolButton
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 FolderBrowserDialog folderSelect = new FolderBrowserDialog();
                 // The in-memory path is reset to the default before the dialog. If the dialog is
-                // cancelled, that default stays in use, but the saved config keeps the old folder.
+                // cancelled, the folder in use before it is taken again.
+                string customSavingPath = CommonData.Instance.CustomSavingPath;
                 CommonData.Instance.CustomSavingPath = CommonData.Instance.DefaultSavingPath;//c#软件 默认路径
                 if (folderSelect.ShowDialog() == DialogResult.OK)
                 {
                     CommonData.Instance.CustomSavingPath = folderSelect.SelectedPath;
                     CommonData.SaveConfig("FilePath", "Customizepath", CommonData.Instance.CustomSavingPath);
+                }
+                else
+                {
+                    CommonData.Instance.CustomSavingPath = customSavingPath;
                 }
                 toolTip1.SetToolTip(this.rb_SavingBox, CommonData.Instance.CustomSavingPath);
                 folderSelect.Dispose();
@@ -288,6 +293,7 @@ namespace EduOcxImageScanner.ToolButton
             // The index picks the culture, so every case must list the languages in the same
             // order: Spanish, Catalan, Galician, Basque, Chinese, English, Japanese, French.
             string sel = cmbLanguage.SelectedIndex.ToString();
+            int colorMode = colorModeCombobox.SelectedIndex;
             switch (sel)
             {
                 case "0":
@@ -437,6 +443,12 @@ namespace EduOcxImageScanner.ToolButton
             {
                 LanguageChange(cultureInfoName);//发送文化名称的值
             }
+            // Both lists were refilled, so their choices are shown again; the language is set
+            // with this handler unhooked, so that it does not run again.
+            colorModeCombobox.SelectedIndex = colorMode;
+            cmbLanguage.SelectedIndexChanged -= cmbLanguage_SelectedIndexChanged;
+            cmbLanguage.SelectedIndex = Convert.ToInt32(sel);
+            cmbLanguage.SelectedIndexChanged += cmbLanguage_SelectedIndexChanged;
         }     
 
     }
