@@ -14,7 +14,7 @@ namespace GarteRo
     [ComImport, Guid("D2A54B8E-F469-47AA-93FF-F31A6FC65594")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("GarteRo._DLanvatorOcxEvents\0\0")]
-    [TypeLibType((short)0x22)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     public class LanvatorOcxClass : _DLanvatorOcx, LanvatorOcx, _DLanvatorOcxEvents_Event
     {
         // Implementation provided through COM interop at runtime

@@ -46,83 +46,83 @@ namespace GarteRo
 			}
 		}
 
-		public void OnAutoCap(string a, int b)
+		public void OnAutoCap(string path, int isstillcap)
 		{
 			if (this.m_OnAutoCapDelegate != null)
 			{
-				this.m_OnAutoCapDelegate(a, b);
+				this.m_OnAutoCapDelegate(path, isstillcap);
 			}
 		}
 
-		public void OnRotation(int a, int b)
+		public void OnRotation(int width, int height)
 		{
 			if (this.m_OnRotationDelegate != null)
 			{
-				this.m_OnRotationDelegate(a, b);
+				this.m_OnRotationDelegate(width, height);
 			}
 		}
 
 		/// <summary>
-		/// The handler may overwrite e, and the new value flows back to the control through the ref
-		/// parameter; with no handler, e returns unchanged.
+		/// The handler may overwrite ret, and the new value flows back to the control through the
+		/// ref parameter; with no handler, ret returns unchanged.
 		/// </summary>
-		public void OnBeforeCapSave(int a, int b, int c, int d, ref int e)
+		public void OnBeforeCapSave(int imageData, int width, int height, int stride, ref int ret)
 		{
 			if (this.m_OnBeforeCapSaveDelegate != null)
 			{
-				this.m_OnBeforeCapSaveDelegate(a, b, c, d, ref e);
+				this.m_OnBeforeCapSaveDelegate(imageData, width, height, stride, ref ret);
 			}
 		}
 
-		public void OnBeforeDisplay(int a, int b, int c, int d, ref int e)
+		public void OnBeforeDisplay(int imageData, int width, int height, int stride, ref int ret)
 		{
 			if (this.m_OnBeforeDisplayDelegate != null)
 			{
-				this.m_OnBeforeDisplayDelegate(a, b, c, d, ref e);
+				this.m_OnBeforeDisplayDelegate(imageData, width, height, stride, ref ret);
 			}
 		}
 
-		public void OnAreaCapCursorChange(int a)
+		public void OnAreaCapCursorChange(int type)
 		{
 			if (this.m_OnAreaCapCursorChangeDelegate != null)
 			{
-				this.m_OnAreaCapCursorChangeDelegate(a);
+				this.m_OnAreaCapCursorChangeDelegate(type);
 			}
 		}
 
-		public void OnDeviceSnap(string a)
+		public void OnDeviceSnap(string path)
 		{
 			if (this.m_OnDeviceSnapDelegate != null)
 			{
-				this.m_OnDeviceSnapDelegate(a);
+				this.m_OnDeviceSnapDelegate(path);
 			}
 		}
 
-		public void OnStillCap(string a)
+		public void OnStillCap(string path)
 		{
 			if (this.m_OnStillCapDelegate != null)
 			{
-				this.m_OnStillCapDelegate(a);
+				this.m_OnStillCapDelegate(path);
 			}
 		}
 
 		/// <summary>
-		/// A handler can set a to change what the control does before the snap; without one, a is
-		/// returned as passed in.
+		/// A handler can set isProcessed to change what the control does before the snap; without
+		/// one, isProcessed is returned as passed in.
 		/// </summary>
-		public void OnBeforeDeviceSnap(ref bool a)
+		public void OnBeforeDeviceSnap(ref bool isProcessed)
 		{
 			if (this.m_OnBeforeDeviceSnapDelegate != null)
 			{
-				this.m_OnBeforeDeviceSnapDelegate(ref a);
+				this.m_OnBeforeDeviceSnapDelegate(ref isProcessed);
 			}
 		}
 
-		public void OnDeviceSwitchStateChange(int a)
+		public void OnDeviceSwitchStateChange(int state)
 		{
 			if (this.m_OnDeviceSwitchStateChangeDelegate != null)
 			{
-				this.m_OnDeviceSwitchStateChangeDelegate(a);
+				this.m_OnDeviceSwitchStateChangeDelegate(state);
 			}
 		}
 
