@@ -52,12 +52,7 @@ namespace EduOcxImageScanner
         /// <summary>
         /// The capture sound.
         /// </summary>
-        public SoundPlayer sp = new SoundPlayer(Properties.Resources.message);
-
-        public SoundPlayer MessageSound
-        {
-            get { return sp; }
-        }
+        public SoundPlayer MessageSound { get; } = new SoundPlayer(Properties.Resources.message);
 
         private CommonData()
         {

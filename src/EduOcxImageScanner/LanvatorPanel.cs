@@ -157,7 +157,7 @@ namespace EduOcxImageScanner
                     camera.SetImageType(CommonData.Instance.rightToolSetFrm.cbFileType.Text);
                     CommonData.Instance.AreaCapFileNamePath = camera.AreaCap();
                     CommonData.Instance.listViewFrm.InsertImageToListView(CommonData.Instance.AreaCapFileNamePath);
-                    CommonData.Instance.sp.Play();
+                    CommonData.Instance.MessageSound.Play();
                     ToolButton.frmMessageBox frm = new EduOcxImageScanner.ToolButton.frmMessageBox(CommonData.Instance.AreaCapFileNamePath);
                     frm.ShowDialog();
                     frm.Dispose();
@@ -189,7 +189,7 @@ namespace EduOcxImageScanner
                 camera.SetImageType(CommonData.Instance.rightToolSetFrm.cbFileType.Text);
                 CommonData.Instance.AreaCapFileNamePath = camera.AreaCap();
                 CommonData.Instance.listViewFrm.InsertImageToListView(CommonData.Instance.AreaCapFileNamePath);
-                CommonData.Instance.sp.Play();
+                CommonData.Instance.MessageSound.Play();
 
                 camera.EnableAreaCap(false);
             }

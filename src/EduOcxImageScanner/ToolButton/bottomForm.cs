@@ -79,12 +79,12 @@ namespace EduOcxImageScanner.ToolButton
                 string imagePath = CommonData.Instance.CustomSavingPath + "\\Merge" + DateTime.Now.ToString("HHmmss") + ".jpg";
                 CommonData.GetMergeImage(imagePath1, imagePath2, 0, imagePath, 75, 500, 500);
                 strImagePath = imagePath;
-                CommonData.Instance.sp.Play();
+                CommonData.Instance.MessageSound.Play();
             }
             else
             {
                 strImagePath = CommonData.Instance.Camera1.Cap();
-                CommonData.Instance.sp.Play();
+                CommonData.Instance.MessageSound.Play();
             }
 
             // In merge mode the list receives the merged file, not the two source captures.

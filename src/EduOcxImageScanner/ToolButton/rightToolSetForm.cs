@@ -62,7 +62,7 @@ namespace EduOcxImageScanner.ToolButton
             }
             for (int i = 0; i < num; ++i)
             {
-                string strCoummunStr = CommonData.Instance.Camera1.GetCameraName(i);
+                string cameraName = CommonData.Instance.Camera1.GetCameraName(i);
                 string cameraGuid = CommonData.Instance.Camera1.GetCameraGuid(i); ;
                 cameraGuid = cameraGuid.ToUpper();
                 // The GUID is upper-cased first, so the pattern matches whatever case the device
@@ -82,18 +82,18 @@ namespace EduOcxImageScanner.ToolButton
                     string name2 = CommonData.GetConfig("Name", "Name2", "");
                     if (vid == vid1 && pid == pid1)
                     {
-                        strCoummunStr = name1;
+                        cameraName = name1;
                     }
                     else if (vid == vid2 && pid == pid2)
                     {
-                        strCoummunStr = name2;
+                        cameraName = name2;
                     }
                 }
                 else if(CommonData.Instance.Camera1.GetCameraGuid(i) == CommonData.GetConfig("Device", "DeviceGUID",""))
                 {
                     initNum = i;
                 }
-                cbDeviceList.Items.Add(strCoummunStr);
+                cbDeviceList.Items.Add(cameraName);
             }
             if (cbDeviceList.Items.Count > 0)
             {
@@ -139,11 +139,11 @@ namespace EduOcxImageScanner.ToolButton
                 return;
             }
             lastDevId = cbDeviceList.SelectedIndex;
-            string ss = CommonData.Instance.Camera1.GetCameraPixels(cbDeviceList.SelectedIndex);
+            string pixels = CommonData.Instance.Camera1.GetCameraPixels(cbDeviceList.SelectedIndex);
 
             // Resolutions come as "W*H" entries joined by ';'. For example "1600*1200;640*480"
-            // gives YW = {"1600","1200"} for the first entry. An entry without '*' has no YW[1].
-            string[] strArr = ss.Split(new char[1] { ';' });
+            // gives size = {"1600","1200"} for the first entry. An entry without '*' has no size[1].
+            string[] strArr = pixels.Split(new char[1] { ';' });
             resolutionComboBox.Items.Clear();
             int indexCompare = -1;
             string lastW = CommonData.GetConfig("CameraSize", "lastW", "1600");
@@ -151,8 +151,8 @@ namespace EduOcxImageScanner.ToolButton
             for (int i = 0; i < strArr.Length; i++)
             {
                 resolutionComboBox.Items.Add(strArr[i]);
-                string[] YW = strArr[i].Split(new char[1] { '*' });
-                if (YW[0] == lastW && YW[1] == lastH)
+                string[] size = strArr[i].Split(new char[1] { '*' });
+                if (size[0] == lastW && size[1] == lastH)
                 {
                     indexCompare = i;
                 }
@@ -168,10 +168,10 @@ namespace EduOcxImageScanner.ToolButton
         {
             // The width and height are saved to config before the open is tried, so they persist
             // even if OpenCamera fails.
-            string message = resolutionComboBox.Text;
+            string resolution = resolutionComboBox.Text;
             char[] chArray = new char[1]
           { '*' };
-            string[] strArray = message.Split(chArray);
+            string[] strArray = resolution.Split(chArray);
             CommonData.SaveConfig("CameraSize", "lastW", strArray[0]);
             CommonData.SaveConfig("CameraSize", "lastH", strArray[1]);
 
