@@ -217,7 +217,7 @@ namespace EduOcxImageScanner
             // The zoom step is scaled by the base width: with _width 640 the divisor is 1000, so
             // one wheel notch (Delta 120) adds 0.12 to scal. The divisor is computed in integer
             // arithmetic and becomes zero when _width is below 1, which makes the step infinite.
-            scal += (double)e.Delta / (double)(500 * _width / 320);
+            scal += (double)e.Delta / (500 * _width / 320);
 
             // The lower bound keeps the width and height computed from scal from reaching zero or
             // going negative.
@@ -263,8 +263,8 @@ namespace EduOcxImageScanner
                 // The anchor's offset inside the panel is scaled by the new/old width ratio: with
                 // width 400 growing to 480 and an anchor 100 px in, the new left edge is 120 px
                 // left of the anchor.
-                x = p.X - (int)((double)w / (double)this.Width * ((double)p.X - this.Left));
-                y = p.Y - (int)((double)h / (double)this.Height * ((double)p.Y - this.Top));
+                x = p.X - (int)((double)w / this.Width * (p.X - this.Left));
+                y = p.Y - (int)((double)h / this.Height * (p.Y - this.Top));
             }
             // The panel is hidden while it is resized and moved, so the intermediate bounds are
             // not drawn.
@@ -337,19 +337,19 @@ namespace EduOcxImageScanner
             // The panel is fitted to whichever parent dimension limits it first, keeping the image
             // aspect ratio. With parent 1000x500 and image 640x480, sc is 0.96, the width is 666
             // and x is 167.
-            if ((double)w / (double)h > (double)_width / (double)_height)
+            if ((double)w / h > (double)_width / _height)
             {
                 //按照高度缩放  
-                sc = (double)_height / (double)dh;
+                sc = (double)_height / dh;
 
-                dw = (int)((double)_width / sc);
+                dw = (int)(_width / sc);
                 x = (w - dw) / 2;
             }
             else
             {
                 //按照宽度缩放
-                sc = (double)_width / (double)dw;
-                dh = (int)((double)_height / sc);
+                sc = (double)_width / dw;
+                dh = (int)(_height / sc);
                 y = (h - dh) / 2;
             }
             this.SetBounds(x, y, dw, dh);
@@ -414,13 +414,13 @@ namespace EduOcxImageScanner
 
         public bool ChangeLeftButtonDragStatus()
         {
-            EnableLeftButtonDrag(is_left_button_drag ? false : true);
+            EnableLeftButtonDrag(!is_left_button_drag);
             return is_left_button_drag;
         }
 
         public bool ChangeLeftButtonAreaCapStatus()
         {
-            EnableLeftButtonAreaCap(is_left_button_area_cap ? false : true);
+            EnableLeftButtonAreaCap(!is_left_button_area_cap);
             return is_left_button_area_cap;
         }
     }

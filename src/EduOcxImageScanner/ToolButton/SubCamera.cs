@@ -118,7 +118,7 @@ namespace EduOcxImageScanner.ToolButton
             {
                 int iRecordTime = CommonData.Instance.Camera2.GetRecordSecond();
                 //计算小时
-                int hour = (int)iRecordTime / 3600;
+                int hour = iRecordTime / 3600;
                 //计算分钟
                 int minute = (iRecordTime - hour * 3600) / 60;
                 // Example: 3725 seconds gives 1 hour, 2 minutes and 5 seconds, shown as 01:02:05.
@@ -246,9 +246,8 @@ namespace EduOcxImageScanner.ToolButton
         /// <param name="cultureName">The culture.</param>
         public void ChangeButtonTip(string cultureName)
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(bottomForm));
             // The resources for the requested culture supply the tooltip texts below.
-            resources = EduOcxImageScanner.Language.Language.GetResources(this, cultureName);
+            ComponentResourceManager resources = EduOcxImageScanner.Language.Language.GetResources(this, cultureName);
 
             toolTip1.SetToolTip(btnL90, resources.GetString("btnL90.ToolTip"));
             toolTip1.SetToolTip(btnR90, resources.GetString("btnR90.ToolTip"));

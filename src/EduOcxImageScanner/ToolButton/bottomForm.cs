@@ -469,10 +469,7 @@ namespace EduOcxImageScanner.ToolButton
         /// <param name="cultureName"></param>
         public void ChangeButtonTip(string cultureName)
         {
-              // The first resource manager is replaced at once by the one for the requested
-              // culture.
-              ComponentResourceManager resources =  new ComponentResourceManager(typeof(bottomForm));
-               resources = Language.Language.GetResources(this, cultureName);
+               ComponentResourceManager resources = Language.Language.GetResources(this, cultureName);
 
                toolTip1.SetToolTip(btnColor, resources.GetString("btnColor.ToolTip"));
                toolTip1.SetToolTip(btnDelete, resources.GetString("btnDelete.ToolTip"));

@@ -54,7 +54,7 @@ namespace EduOcxImageScanner.ToolButton
             // already the main camera.
             if (CommonData.Instance.rightToolSetFrm.cbDeviceList.Items.Count < 2)
             {
-                MessageBox.Show(@Resources.NoSubCamera);
+                MessageBox.Show(Resources.NoSubCamera);
                 return;
             }
             // Does nothing when a sub camera window is still open, or when the main camera
@@ -329,10 +329,7 @@ namespace EduOcxImageScanner.ToolButton
         /// </summary>
         public void ChangeButtonTip(string cultureName)
         {
-            // The manager built here is replaced by the one for the requested culture on the next
-            // line.
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(rightToolForm));
-            resources = Language.Language.GetResources(this, cultureName);
+            System.ComponentModel.ComponentResourceManager resources = Language.Language.GetResources(this, cultureName);
             toolTip1.SetToolTip(this.btnZoomin, resources.GetString("btnZoomin.ToolTip"));    
             toolTip1.SetToolTip(this.btnZoomout, resources.GetString("btnZoomout.ToolTip"));
             toolTip1.SetToolTip(this.btnFullScreen, resources.GetString("btnFullScreen.ToolTip"));

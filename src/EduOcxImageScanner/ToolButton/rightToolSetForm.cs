@@ -8,7 +8,7 @@ namespace EduOcxImageScanner.ToolButton
     {
         /// <summary>
         /// -1 means no device has been chosen yet, so the first real selection always passes the
-        /// check at line 107.
+        /// check in cbDeviceList_SelectedIndexChanged.
         /// </summary>
         public int lastDevId = -1;
         public int lastDevId2 = -1;
@@ -63,7 +63,7 @@ namespace EduOcxImageScanner.ToolButton
             for (int i = 0; i < num; ++i)
             {
                 string cameraName = CommonData.Instance.Camera1.GetCameraName(i);
-                string cameraGuid = CommonData.Instance.Camera1.GetCameraGuid(i); ;
+                string cameraGuid = CommonData.Instance.Camera1.GetCameraGuid(i);
                 cameraGuid = cameraGuid.ToUpper();
                 // The GUID is upper-cased first, so the pattern matches whatever case the device
                 // path uses. Each lazy group stops at the next '&'. For example
@@ -124,8 +124,8 @@ namespace EduOcxImageScanner.ToolButton
 
         private void cbDeviceList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Setting SelectedIndex back at line 114 raises this handler again; because lastDevId
-            // already holds that index, the re-entry returns here and does nothing.
+            // Setting SelectedIndex back to lastDevId below raises this handler again; because
+            // lastDevId already holds that index, the re-entry returns here and does nothing.
             if (lastDevId == cbDeviceList.SelectedIndex)
             {
                 return;
@@ -143,7 +143,7 @@ namespace EduOcxImageScanner.ToolButton
 
             // Resolutions come as "W*H" entries joined by ';'. For example "1600*1200;640*480"
             // gives size = {"1600","1200"} for the first entry. An entry without '*' has no size[1].
-            string[] strArr = pixels.Split(new char[1] { ';' });
+            string[] strArr = pixels.Split(';');
             resolutionComboBox.Items.Clear();
             int indexCompare = -1;
             string lastW = CommonData.GetConfig("CameraSize", "lastW", "1600");
@@ -151,7 +151,7 @@ namespace EduOcxImageScanner.ToolButton
             for (int i = 0; i < strArr.Length; i++)
             {
                 resolutionComboBox.Items.Add(strArr[i]);
-                string[] size = strArr[i].Split(new char[1] { '*' });
+                string[] size = strArr[i].Split('*');
                 if (size[0] == lastW && size[1] == lastH)
                 {
                     indexCompare = i;
@@ -168,10 +168,7 @@ namespace EduOcxImageScanner.ToolButton
         {
             // The width and height are saved to config before the open is tried, so they persist
             // even if OpenCamera fails.
-            string resolution = resolutionComboBox.Text;
-            char[] chArray = new char[1]
-          { '*' };
-            string[] strArray = resolution.Split(chArray);
+            string[] strArray = resolutionComboBox.Text.Split('*');
             CommonData.SaveConfig("CameraSize", "lastW", strArray[0]);
             CommonData.SaveConfig("CameraSize", "lastH", strArray[1]);
 
