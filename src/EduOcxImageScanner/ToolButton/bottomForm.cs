@@ -139,10 +139,9 @@ namespace EduOcxImageScanner.ToolButton
                 btnLock.BackgroundImage = EduOcxImageScanner.Properties.Resources._16;
                 toolTip1.SetToolTip(btnLock, EduOcxImageScanner.Properties.Resources.LockFlag);
             }
-            // PaintType keeps the same code that was sent to the camera: 0 select, 1 pencil, 2
-            // line, 3 rectangle, 4 oval, 5 text, 6 eraser.
-            CommonData.Instance.Camera1.PaintSetGraphType(0);
-            CommonData.Instance.PaintType = 0;
+            // PaintType keeps the same code that was sent to the camera.
+            CommonData.Instance.Camera1.PaintSetGraphType((int)PaintToolsType.Select);
+            CommonData.Instance.PaintType = (int)PaintToolsType.Select;
         }
 
         private void btnPencil_Click(object sender, EventArgs e)
@@ -154,8 +153,8 @@ namespace EduOcxImageScanner.ToolButton
                 btnLock.BackgroundImage = EduOcxImageScanner.Properties.Resources._16;
                 toolTip1.SetToolTip(btnLock, EduOcxImageScanner.Properties.Resources.LockFlag);
             }
-            CommonData.Instance.Camera1.PaintSetGraphType(1);
-            CommonData.Instance.PaintType = 1;
+            CommonData.Instance.Camera1.PaintSetGraphType((int)PaintToolsType.Pen);
+            CommonData.Instance.PaintType = (int)PaintToolsType.Pen;
         }
 
         private void btnLine_Click(object sender, EventArgs e)
@@ -167,8 +166,8 @@ namespace EduOcxImageScanner.ToolButton
                 btnLock.BackgroundImage = EduOcxImageScanner.Properties.Resources._16;
                 toolTip1.SetToolTip(btnLock, EduOcxImageScanner.Properties.Resources.LockFlag);
             }
-            CommonData.Instance.Camera1.PaintSetGraphType(2);
-            CommonData.Instance.PaintType = 2;
+            CommonData.Instance.Camera1.PaintSetGraphType((int)PaintToolsType.Line);
+            CommonData.Instance.PaintType = (int)PaintToolsType.Line;
         }
 
         private void btnRect_Click(object sender, EventArgs e)
@@ -180,8 +179,8 @@ namespace EduOcxImageScanner.ToolButton
                 btnLock.BackgroundImage = EduOcxImageScanner.Properties.Resources._16;
                 toolTip1.SetToolTip(btnLock, EduOcxImageScanner.Properties.Resources.LockFlag);
             }
-            CommonData.Instance.Camera1.PaintSetGraphType(3);
-            CommonData.Instance.PaintType = 3;
+            CommonData.Instance.Camera1.PaintSetGraphType((int)PaintToolsType.Rect);
+            CommonData.Instance.PaintType = (int)PaintToolsType.Rect;
         }
 
         private void btnOval_Click(object sender, EventArgs e)
@@ -193,8 +192,8 @@ namespace EduOcxImageScanner.ToolButton
                 btnLock.BackgroundImage = EduOcxImageScanner.Properties.Resources._16;
                 toolTip1.SetToolTip(btnLock, EduOcxImageScanner.Properties.Resources.LockFlag);
             }
-            CommonData.Instance.Camera1.PaintSetGraphType(4);
-            CommonData.Instance.PaintType = 4;
+            CommonData.Instance.Camera1.PaintSetGraphType((int)PaintToolsType.Circle);
+            CommonData.Instance.PaintType = (int)PaintToolsType.Circle;
         }
 
         private void btnEraser_Click(object sender, EventArgs e)
@@ -206,11 +205,11 @@ namespace EduOcxImageScanner.ToolButton
                 btnLock.BackgroundImage = EduOcxImageScanner.Properties.Resources._16;
                 toolTip1.SetToolTip(btnLock, EduOcxImageScanner.Properties.Resources.LockFlag);
             }
-            CommonData.Instance.Camera1.PaintSetGraphType(6);
+            CommonData.Instance.Camera1.PaintSetGraphType((int)PaintToolsType.ClearRect);
             // The eraser thickness is set to 50 again every time the eraser is chosen. The
             // line-size setting does not affect it.
             CommonData.Instance.Camera1.PanelSetReaserThick(50);
-            CommonData.Instance.PaintType = 6;
+            CommonData.Instance.PaintType = (int)PaintToolsType.ClearRect;
         }
 
         private void btnRedo_Click(object sender, EventArgs e)
@@ -305,8 +304,8 @@ namespace EduOcxImageScanner.ToolButton
                 btnLock.BackgroundImage = EduOcxImageScanner.Properties.Resources._16;
                 toolTip1.SetToolTip(btnLock, EduOcxImageScanner.Properties.Resources.LockFlag);
             }
-            CommonData.Instance.Camera1.PaintSetGraphType(5);
-            CommonData.Instance.PaintType = 5;
+            CommonData.Instance.Camera1.PaintSetGraphType((int)PaintToolsType.Text);
+            CommonData.Instance.PaintType = (int)PaintToolsType.Text;
         }
 
         public void bottomForm_Load(object sender, EventArgs e)
