@@ -98,7 +98,7 @@ namespace EduOcxImageScanner.ToolButton {
             this.btnCaptureSubCamera.Name = "btnCaptureSubCamera";
             this.toolTip1.SetToolTip(this.btnCaptureSubCamera, resources.GetString("btnCaptureSubCamera.ToolTip"));
             this.btnCaptureSubCamera.UseVisualStyleBackColor = true;
-            this.btnCaptureSubCamera.Click += new System.EventHandler(this.btnRecordSubCamera_Click);
+            this.btnCaptureSubCamera.Click += new System.EventHandler(this.btnCaptureSubCamera_Click);
             // 
             // label1
             // 

@@ -133,7 +133,7 @@ namespace EduOcxImageScanner.ToolButton
         }
         
         //侧面拍照
-        private void btnRecordSubCamera_Click(object sender, EventArgs e)
+        private void btnCaptureSubCamera_Click(object sender, EventArgs e)
         {
             // The saving path is set before Cap so the photo lands in the current folder.
             CommonData.Instance.SetPath();
